@@ -95,7 +95,7 @@ public class FeedRSS : MonoBehaviour
 			bool picked = false;
 			int roll = 50;
 			System.Random random = new System.Random();
-			if (gameState == publicState.GameState.bien)
+			if (gameState == publicState.GameState.feliz)
 			{
 				// In the good state the roll falls in [rango, 100) and only 95–99 picks a Good
 				// line, e.g. rango 80 gives a 5 in 20 chance; everything else falls back to

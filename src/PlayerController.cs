@@ -82,7 +82,7 @@ public class PlayerController : MonoBehaviour
 		if (this.lastGameState != this.ps.gameState)
 		{
 			this.lastGameState = this.ps.gameState;
-			if (this.ps.gameState == publicState.GameState.bien)
+			if (this.ps.gameState == publicState.GameState.feliz)
 			{
 				this.animator.SetBool("isConfident", true);
 				this.animator.SetBool("isNervous", false);
