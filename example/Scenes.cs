@@ -64,6 +64,58 @@ public static class Scenes
 
 	private static void MainScene()
 	{
+		GameObject gm = new GameObject("GM");
+		gm.AddComponent<percentageTheme>();
+		gm.AddComponent<publicState>();
+		gm.AddComponent<Countdown>();
+		gm.AddComponent<FeedRSS>();
+		GM master = gm.AddComponent<GM>();
+		new GameObject("Slider", new GameObject("Canvas")).AddComponent<UnityEngine.UI.Slider>();
+		GameObject player = Picture(Place(new GameObject("Player"), -8f, 0f), "politico");
+		player.AddComponent<PlayerController>();
+		player.AddComponent<Animator>();
+		Picture(Place(new GameObject("Periodista"), 8f, -4f), "periodista").AddComponent<Periodista>();
+		GameObject boxes = new GameObject("Boxes");
+		GameObject questionBox = Place(new GameObject("QuestionBox", boxes), 0f, 4f);
+		Set(master, "questionBox", questionBox.AddComponent<TextMesh>());
+		questionBox.SetActive(false);
+		Modifier[] mods = new Modifier[4];
+		for (int i = 0; i < mods.Length; i++)
+		{
+			GameObject answer = Place(new GameObject("Answer" + i, boxes), i % 2 == 0 ? -4f : 4f, i < 2 ? 1f : -1f);
+			mods[i] = answer.AddComponent<Modifier>();
+			Box(answer, 7f, 1.5f);
+			answer.AddComponent<TextMesh>();
+		}
+		Set(master, "mods", mods);
+		GameObject indicators = Place(new GameObject("Indicadores"), -8f, 6f);
+		indicators.AddComponent<Indicators>();
+		foreach (string topic in new[] { "economy", "education", "society", "populism" })
+		{
+			new GameObject(topic, indicators).AddComponent<TextMesh>();
+		}
+		GameObject lives = Place(new GameObject("Lives"), 8f, 6f);
+		lives.AddComponent<Lives>();
+		for (int i = 1; i <= 3; i++)
+		{
+			Picture(new GameObject(i.ToString(), lives), "vida");
+		}
+		new GameObject("Audience").AddComponent<Audience>();
+		// A post starts on the spawner's trigger, scrolls left out of it, and is destroyed once it
+		// has left the feed's end.
+		GameObject post = Place(new GameObject("FeedMover"), 0f, -6f);
+		Set(post.AddComponent<FeedMover>(), "sprites", Blank("avatar", 8));
+		new GameObject("Tweet", post).AddComponent<TextMesh>();
+		new GameObject("UserName", post).AddComponent<TextMesh>();
+		new GameObject("DefaultAvatar", post).AddComponent<SpriteRenderer>();
+		Host.KeepOut(post);
+		GameObject feed = Place(new GameObject("Feed"), 6.5f, -6f);
+		Set(feed.AddComponent<FeedController>(), "prefab", post.GetComponent<FeedMover>());
+		feed.AddComponent<TextMesh>().text = "Redes";
+		Box(feed, 1f, 1f);
+		GameObject end = Place(new GameObject("FeedEnd"), -40f, -6f);
+		end.AddComponent<Destroy>();
+		Box(end, 1f, 1f);
 	}
 
 	private static void Empty()
