@@ -185,9 +185,7 @@ public class GM : MonoBehaviour
 	// Token: 0x0600005C RID: 92 RVA: 0x00003578 File Offset: 0x00001778
 	private string GetRandomQuestion()
 	{
-		// Range(0, 3) excludes 3, so only topics 0 to 2 are drawn and the Populism case is never
-		// reached.
-		int type = UnityEngine.Random.Range(0, 3);
+		int type = UnityEngine.Random.Range(0, 4);
 		string[] pool = new string[0];
 		switch (type)
 		{
@@ -220,8 +218,7 @@ public class GM : MonoBehaviour
 		List<int> used = new List<int>();
 		for (int i = 0; i < this.boxes.Length; i++)
 		{
-			// Each box rolls its own topic from 0 to 2, so Populism is never picked.
-			int index = UnityEngine.Random.Range(0, 3);
+			int index = UnityEngine.Random.Range(0, 4);
 			int type = index;
 			Answer[] pool = new Answer[0];
 			switch (index)
@@ -251,7 +248,7 @@ public class GM : MonoBehaviour
 			{
 				pool[index].answer,
 				pool[index].effect.ToString(),
-				type.ToString()
+				(type + 1).ToString()
 			};
 			used.Add(index);
 		}
@@ -291,7 +288,7 @@ public class GM : MonoBehaviour
 			{
 				pool[index].answer,
 				string.Empty + pool[index].effect,
-				type.ToString()
+				(type + 1).ToString()
 			};
 			used.Add(index);
 		}

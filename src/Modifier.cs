@@ -50,6 +50,7 @@ public class Modifier : MonoBehaviour
 		// Resets to topic 0, so a second click without a refresh applies the effect at full
 		// weight.
 		this.tema = 0;
+		this.cambioPorRespuesta();
 	}
 
 	// Token: 0x06000072 RID: 114 RVA: 0x0000007A File Offset: 0x0000027A

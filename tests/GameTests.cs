@@ -138,6 +138,63 @@ public class GameTests
 	}
 
 	[Fact]
+	public void AnswerMovesTheMoodByItsEffectWeightedByItsTopicsShare()
+	{
+		GameObject gm = Interview();
+		publicState mood = gm.GetComponent<publicState>();
+		percentageTheme shares = gm.GetComponent<percentageTheme>();
+		int[] share = { shares.porcentajeEconomia, shares.porcentajeEducacion, shares.porcentajeSociedad, shares.porcentajePopulismo };
+		Modifier box = Boxes()[0];
+		Calm();
+		int before = mood.rango;
+		int effect = int.Parse(box.effect);
+		Click(-4f, 1f);
+		Assert.Equal(before + effect, mood.rango);
+		Host.Frame();
+		Assert.Contains(Text(box), Topics(Data<Answers>("Speeches.json"))[box.tema - 1].Select(speech => speech.answer));
+		Calm();
+		before = mood.rango;
+		effect = int.Parse(box.effect) * share[box.tema - 1] / 100;
+		Click(-4f, 1f);
+		Assert.Equal(before + effect, mood.rango);
+		Host.Frame();
+		Calm();
+		before = mood.rango;
+		string[] shown = Boxes().Select(answer => Text(answer)).ToArray();
+		Click(0f, -4f);
+		Assert.Equal(before, mood.rango);
+		Host.Frame();
+		Assert.Equal(shown, Boxes().Select(answer => Text(answer)));
+	}
+
+	[Fact]
+	public void BoxesHoldDistinctLinesOfTheirOwnTopicFromAllFour()
+	{
+		GM master = Interview().GetComponent<GM>();
+		Answer[][] speeches = Topics(Data<Answers>("Speeches.json"));
+		Answer[][] answers = Topics(Data<Answers>("Answers.json"));
+		string[][] questions = Topics(Data<Speeches>("Questions.json"));
+		HashSet<int> speechTopics = new HashSet<int>();
+		HashSet<int> questionTopics = new HashSet<int>();
+		for (int round = 0; round < 60; round++)
+		{
+			master.UpdateSpeech();
+			Assert.All(Boxes(), box => Assert.Contains(Text(box), speeches[box.tema - 1].Select(speech => speech.answer)));
+			Assert.Equal(4, Boxes().Select(box => Text(box)).Distinct().Count());
+			speechTopics.UnionWith(Boxes().Select(box => box.tema));
+			master.UpdateQuestionBox();
+			int topic = Boxes()[0].tema;
+			Assert.Contains(Text(GameObject.Find("QuestionBox").transform), questions[topic - 1]);
+			Assert.All(Boxes(), box => Assert.Contains(Text(box), answers[topic - 1].Select(answer => answer.answer)));
+			Assert.All(Boxes(), box => Assert.Equal(topic, box.tema));
+			Assert.Equal(4, Boxes().Select(box => Text(box)).Distinct().Count());
+			questionTopics.Add(topic);
+		}
+		Assert.Equal(new[] { 1, 2, 3, 4 }, speechTopics.OrderBy(topic => topic));
+		Assert.Equal(new[] { 1, 2, 3, 4 }, questionTopics.OrderBy(topic => topic));
+	}
+
+	[Fact]
 	public void JournalistAsksAfterThreeToFiveAnswersAndTheAnswerHidesTheQuestion()
 	{
 		Interview();
@@ -196,6 +253,26 @@ public class GameTests
 		Press("up", 50);
 		Assert.Contains("isConfident=False", Line("Player"));
 		Assert.Contains("isNervous=False", Line("Player"));
+	}
+
+	[Fact]
+	public void PoliticianReactsToAnAnswerThatLeavesTheMoodLowOrPasses()
+	{
+		publicState mood = Interview().GetComponent<publicState>();
+		Calm();
+		mood.rango = 50;
+		Boxes()[0].effect = "5";
+		Click(-4f, 1f);
+		Assert.DoesNotContain("=set", Line("Player"));
+		publicState fresh = Interview().GetComponent<publicState>();
+		Calm();
+		fresh.rango = 5;
+		Boxes()[0].effect = "-5";
+		Boxes()[0].GetComponent<TextMesh>().text = "Paso.";
+		Click(-4f, 1f);
+		Assert.Contains("isSuperNervous=set", Line("Player"));
+		Assert.Contains("LoseLive=set", Line("Player"));
+		Assert.Contains("pass=set", Line("Player"));
 	}
 
 	[Fact]
@@ -321,6 +398,11 @@ public class GameTests
 	private static FeedMover[] Posts()
 	{
 		return Host.Objects.Select(o => o.GetComponent<FeedMover>()).Where(post => post != null).ToArray();
+	}
+
+	private static Answer[][] Topics(Answers pools)
+	{
+		return new[] { pools.Economy, pools.Education, pools.Society, pools.Populism };
 	}
 
 	private static string[][] Topics(Speeches pools)
