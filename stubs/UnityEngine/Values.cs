@@ -41,16 +41,6 @@ namespace UnityEngine
 		{
 			return !(a == b);
 		}
-
-		public override bool Equals(object other)
-		{
-			return other is Vector3 && this == (Vector3)other;
-		}
-
-		public override int GetHashCode()
-		{
-			return HashCode.Combine(this.x, this.y, this.z);
-		}
 	}
 
 	public struct Vector2
