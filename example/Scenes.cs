@@ -103,7 +103,7 @@ public static class Scenes
 		new GameObject("Audience").AddComponent<Audience>();
 		// A post starts on the spawner's trigger, scrolls left out of it, and is destroyed once it
 		// has left the feed's end.
-		GameObject post = Place(new GameObject("FeedMover"), 0f, -6f);
+		GameObject post = Place(new GameObject("FeedMover"), 6.5f, -6f);
 		Set(post.AddComponent<FeedMover>(), "sprites", Blank("avatar", 8));
 		new GameObject("Tweet", post).AddComponent<TextMesh>();
 		new GameObject("UserName", post).AddComponent<TextMesh>();

@@ -12,13 +12,13 @@ public class Instructive : MonoBehaviour
 	// Token: 0x06000069 RID: 105 RVA: 0x00003E7C File Offset: 0x0000207C
 	private void Update()
 	{
-		// The scene load only takes effect at the end of the frame, so the click handling below
-		// still runs this frame.
+		// The scene load only takes effect at the end of the frame, so a click is not handled
+		// once it is asked for.
 		if (this.currentIndex >= this.inst.Length)
 		{
 			SceneManager.LoadScene("MainScene");
 		}
-		if (Input.GetMouseButtonDown(0))
+		else if (Input.GetMouseButtonDown(0))
 		{
 			// Hides child Instructions{n-1} and shows Instructions{n}; there must be a child and a
 			// sprite for every index up to inst.Length.

@@ -319,9 +319,13 @@ public class GameTests
 	public void FeedPostsScrollOneAtATimeAndAreDestroyedAtTheEnd()
 	{
 		Interview();
-		Host.Frame();
+		string[] filler = Data<Feeds>("Feeds.json").Filler;
 		FeedMover first = Posts().Single();
-		Assert.Contains(Text(first, "Tweet"), Data<Feeds>("Feeds.json").Filler);
+		Assert.Contains(first.tweet, filler);
+		// The longest line: its collider must reach from the pivot to its end.
+		first.tweet = filler.OrderBy(line => line.Length).Last();
+		Host.Frame();
+		Assert.Contains(Text(first, "Tweet"), filler);
 		Assert.StartsWith("@", Text(first, "UserName"));
 		Assert.StartsWith("avatar", first.transform.Find("DefaultAvatar").GetComponent<SpriteRenderer>().sprite.name);
 		float start = first.transform.position.x;
@@ -333,6 +337,7 @@ public class GameTests
 		BoxCollider2D box = first.GetComponent<BoxCollider2D>();
 		Assert.True(first.transform.position.x < start);
 		Assert.True(first.transform.position.x + box.offset.x + box.size.x / 2f <= 6f);
+		Assert.True(first.transform.position.x + box.size.x <= 6f);
 		Assert.Equal(2, Posts().Length);
 		Host.Run(15f);
 		Assert.DoesNotContain(first.gameObject, Host.Objects);
