@@ -27,10 +27,10 @@ public class Indicators : MonoBehaviour
 		percentageTheme percentages = GameObject.Find("GM").transform.gameObject.GetComponent<percentageTheme>();
 		// Each label is looked up by child name under "Indicadores", so renaming those objects
 		// breaks the lookup with a null reference.
-		this.economy = this.economy = GameObject.Find("Indicadores").transform.Find("economy").transform.GetComponentInChildren<TextMesh>();
-		this.education = this.education = GameObject.Find("Indicadores").transform.Find("education").transform.GetComponentInChildren<TextMesh>();
-		this.society = this.society = GameObject.Find("Indicadores").transform.Find("society").transform.GetComponentInChildren<TextMesh>();
-		this.populism = this.populism = GameObject.Find("Indicadores").transform.Find("populism").transform.GetComponentInChildren<TextMesh>();
+		this.economy = GameObject.Find("Indicadores").transform.Find("economy").transform.GetComponentInChildren<TextMesh>();
+		this.education = GameObject.Find("Indicadores").transform.Find("education").transform.GetComponentInChildren<TextMesh>();
+		this.society = GameObject.Find("Indicadores").transform.Find("society").transform.GetComponentInChildren<TextMesh>();
+		this.populism = GameObject.Find("Indicadores").transform.Find("populism").transform.GetComponentInChildren<TextMesh>();
 		// The four percentages always add up to 100, because the last one is whatever remains.
 		this.economy.text = percentages.porcentajeEconomia.ToString() + "%";
 		this.education.text = percentages.porcentajeEducacion.ToString() + "%";
