@@ -29,7 +29,7 @@ public class FeedMover : MonoBehaviour
 			avatarRenderer.sprite = this.sprites[avatarIndex];
 			// Width is scaled from the tweet length with integer division, e.g. 50 characters
 			// gives 150/7 = 21 units.
-			this.box.size = new Vector2((float)(this.tweet.Length * 3 / 7), 1f);
+			this.box.size = new Vector2(this.tweet.Length * 3 / 7, 1f);
 			this.box.offset = new Vector2(this.box.size.x / 2f, 0f);
 			this.firstTime = false;
 		}

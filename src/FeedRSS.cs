@@ -101,9 +101,8 @@ public class FeedRSS : MonoBehaviour
 				// line, e.g. rango 80 gives a 5 in 20 chance; everything else falls back to
 				// Filler.
 				roll = random.Next(state.rango, 100);
-				int goodHit = (roll < 95) ? 0 : 1;
-				picked = (goodHit != 0);
-				if (goodHit != 0)
+				picked = roll >= 95;
+				if (picked)
 				{
 					pool = this.feeds.Good;
 				}
@@ -114,9 +113,8 @@ public class FeedRSS : MonoBehaviour
 				// so a lower rango makes Bad lines more likely. rango must be positive, or Next
 				// throws.
 				roll = random.Next(0, state.rango);
-				int badHit = (roll > 5) ? 0 : 1;
-				picked = (badHit != 0);
-				if (badHit != 0)
+				picked = roll <= 5;
+				if (picked)
 				{
 					pool = this.feeds.Bad;
 				}

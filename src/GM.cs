@@ -133,8 +133,7 @@ public class GM : MonoBehaviour
 	// Token: 0x06000057 RID: 87 RVA: 0x00003418 File Offset: 0x00001618
 	private void UpdateStarters()
 	{
-		string[][] chosen = this.ChooseStarters();
-		this.UpdateBoxes(chosen);
+		this.UpdateBoxes(this.ChooseStarters());
 	}
 
 	// Token: 0x06000058 RID: 88 RVA: 0x00003434 File Offset: 0x00001634
@@ -148,8 +147,7 @@ public class GM : MonoBehaviour
 	// Token: 0x06000059 RID: 89 RVA: 0x00003468 File Offset: 0x00001668
 	public void UpdateSpeech()
 	{
-		string[][] chosen = this.ChooseSpeeches();
-		this.UpdateBoxes(chosen);
+		this.UpdateBoxes(this.ChooseSpeeches());
 	}
 
 	// Token: 0x0600005A RID: 90 RVA: 0x00003484 File Offset: 0x00001684
@@ -218,10 +216,9 @@ public class GM : MonoBehaviour
 		List<int> used = new List<int>();
 		for (int i = 0; i < this.boxes.Length; i++)
 		{
-			int index = UnityEngine.Random.Range(0, 4);
-			int type = index;
+			int type = UnityEngine.Random.Range(0, 4);
 			Answer[] pool = new Answer[0];
-			switch (index)
+			switch (type)
 			{
 			case 0:
 				pool = this.speeches.Economy;
@@ -236,7 +233,7 @@ public class GM : MonoBehaviour
 				pool = this.speeches.Populism;
 				break;
 			}
-			index = UnityEngine.Random.Range(0, pool.Length);
+			int index = UnityEngine.Random.Range(0, pool.Length);
 			// Duplicates are tracked by index only, across topic pools, so identical indices from
 			// different topics are also rejected. This loops forever if the pools together offer
 			// fewer than four usable indices.
@@ -287,7 +284,7 @@ public class GM : MonoBehaviour
 			result[i] = new string[]
 			{
 				pool[index].answer,
-				string.Empty + pool[index].effect,
+				pool[index].effect.ToString(),
 				(type + 1).ToString()
 			};
 			used.Add(index);

@@ -42,11 +42,9 @@ public class PlayerController : MonoBehaviour
 			// it.
 			Vector3 position = Camera.main.ScreenToWorldPoint(mousePosition);
 			RaycastHit2D raycastHit2D = Physics2D.Raycast(position, Vector2.zero);
-			Modifier modifier = null;
-			Collider2D collider = raycastHit2D.collider;
-			if (collider != null)
+			if (raycastHit2D.collider != null)
 			{
-				modifier = raycastHit2D.collider.gameObject.GetComponent<Modifier>();
+				Modifier modifier = raycastHit2D.collider.gameObject.GetComponent<Modifier>();
 				if (modifier != null)
 				{
 					// Answering hides the question box and lowers the journalist.
