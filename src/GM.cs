@@ -154,7 +154,7 @@ public class GM : MonoBehaviour
 	private void UpdateBoxes(string[][] chosen)
 	{
 		// Box text lookups are cached lazily; each mods entry must have a TextMesh child.
-		for (int i = 0; i < 4; i++)
+		for (int i = 0; i < this.boxes.Length; i++)
 		{
 			if (this.boxes[i] == null)
 			{
@@ -170,7 +170,7 @@ public class GM : MonoBehaviour
 	// Token: 0x0600005B RID: 91 RVA: 0x00003524 File Offset: 0x00001724
 	private void UpdateBoxes(string[] chosen)
 	{
-		for (int i = 0; i < 4; i++)
+		for (int i = 0; i < this.boxes.Length; i++)
 		{
 			if (this.boxes[i] == null)
 			{

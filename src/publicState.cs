@@ -36,11 +36,11 @@ public class publicState : MonoBehaviour
         IDtipoRespuesta = EnumRespuesa.RESPUESTA_NEUTRA;
 
         // Clamp after the change, so 95 plus 10 shows as 100 and 5 minus 20 shows as 0.
-        if(rango > 100){
-            rango = 100;
+        if(rango > maxRange){
+            rango = maxRange;
         }
-        if(rango < 0){
-            rango = 0;
+        if(rango < minRange){
+            rango = minRange;
         }
         s.value = rango;
 
