@@ -9,7 +9,7 @@ public class Modifier : MonoBehaviour
 		// Finds the objects by name, so "Player" and "GM" must exist in the scene when this
 		// starts.
 		this.pc = GameObject.Find("Player").transform.gameObject.GetComponent<PlayerController>();
-		this.p = GameObject.Find("GM").transform.gameObject.GetComponent<publicState>();
+		this.ps = GameObject.Find("GM").transform.gameObject.GetComponent<publicState>();
 		this.pt = GameObject.Find("GM").transform.gameObject.GetComponent<percentageTheme>();
 		this.animator = this.pc.gameObject.GetComponent<Animator>();
 	}
@@ -27,25 +27,25 @@ public class Modifier : MonoBehaviour
 		if (this.tema == 0)
 		{
 			// effect must be an integer string, or int.Parse throws.
-			this.p.rango += int.Parse(this.effect);
+			this.ps.rango += int.Parse(this.effect);
 		}
 		if (this.tema == 1)
 		{
 			// Integer division truncates toward zero, so small effects or low percentages can add
 			// nothing.
-			this.p.rango += int.Parse(this.effect) * this.pt.porcentajeEconomia / 100;
+			this.ps.rango += int.Parse(this.effect) * this.pt.porcentajeEconomia / 100;
 		}
 		if (this.tema == 2)
 		{
-			this.p.rango += int.Parse(this.effect) * this.pt.porcentajeEducacion / 100;
+			this.ps.rango += int.Parse(this.effect) * this.pt.porcentajeEducacion / 100;
 		}
 		if (this.tema == 3)
 		{
-			this.p.rango += int.Parse(this.effect) * this.pt.porcentajeSociedad / 100;
+			this.ps.rango += int.Parse(this.effect) * this.pt.porcentajeSociedad / 100;
 		}
 		if (this.tema == 4)
 		{
-			this.p.rango += int.Parse(this.effect) * this.pt.porcentajePopulismo / 100;
+			this.ps.rango += int.Parse(this.effect) * this.pt.porcentajePopulismo / 100;
 		}
 		// Resets to topic 0, so a second click without a refresh applies the effect at full
 		// weight.
@@ -57,11 +57,11 @@ public class Modifier : MonoBehaviour
 	private void cambioPorRespuesta()
 	{
 		// Animation triggers depend on the current rango and on the effect's sign.
-		if (this.p.rango < 40 && int.Parse(this.effect) < 0)
+		if (this.ps.rango < 40 && int.Parse(this.effect) < 0)
 		{
 			this.animator.SetTrigger("isSuperNervous");
 		}
-		if (this.p.rango == 0)
+		if (this.ps.rango == 0)
 		{
 			this.animator.SetTrigger("LoseLive");
 		}
@@ -82,7 +82,7 @@ public class Modifier : MonoBehaviour
 	private PlayerController pc;
 
 	// Token: 0x04000056 RID: 86
-	private publicState p;
+	private publicState ps;
 
 	// Token: 0x04000057 RID: 87
 	private percentageTheme pt;
