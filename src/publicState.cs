@@ -13,15 +13,15 @@ public class publicState : MonoBehaviour
     public string estado;
     public enum GameState { feliz, neutro, enojado};
     public GameState gameState = GameState.neutro;
-    Slider s;
+    Slider slider;
     EnumRespuesa IDtipoRespuesta = EnumRespuesa.RESPUESTA_NEUTRA;
     // Start is called before the first frame update
     void Start()
     {
         rango = 50;
-        s = GameObject.Find("Canvas").transform.GetComponentInChildren<Slider>();
-        s.maxValue = this.maxRange;
-        s.minValue = this.minRange;
+        slider = GameObject.Find("Canvas").transform.GetComponentInChildren<Slider>();
+        slider.maxValue = this.maxRange;
+        slider.minValue = this.minRange;
         
     }
 
@@ -31,7 +31,7 @@ public class publicState : MonoBehaviour
         // The order matters: read the key, apply its change, then reset to neutral so one key
         // press moves the meter exactly once.
         tipoDeRespuesta();
-        s.value = rango;
+        slider.value = rango;
         cambioPorRango();
         IDtipoRespuesta = EnumRespuesa.RESPUESTA_NEUTRA;
 
@@ -42,7 +42,7 @@ public class publicState : MonoBehaviour
         if(rango < minRange){
             rango = minRange;
         }
-        s.value = rango;
+        slider.value = rango;
 
 
         // Bands: 60 and up is happy, 40 and below is angry, 41 to 59 is neutral.
